@@ -138,6 +138,11 @@ namespace CodeLib.ADODB {
                     [In, Out] ref EventStatusEnum adStatus, 
                     _Recordset pRecordset);
     
+    public delegate void RecordsetEvents_EndOfRecordsetEventHandler(
+                    [In, Out, MarshalAs(UnmanagedType.VariantBool)] ref bool fMoreData, 
+                    [In, Out] ref EventStatusEnum adStatus, 
+                    _Recordset pRecordset);
+    
     public delegate void RecordsetEvents_FetchProgressEventHandler(
                     int Progress, 
                     int MaxProgress, 

@@ -34,6 +34,48 @@ namespace AxShockwaveFlashObjects
     public delegate void _IShockwaveFlashEvents_FlashCallEventHandler(object sender, _IShockwaveFlashEvents_FlashCallEvent e);
     public delegate void _IShockwaveFlashEvents_OnProgressEventHandler(object sender, _IShockwaveFlashEvents_OnProgressEvent e);
     public delegate void _IShockwaveFlashEvents_OnReadyStateChangeEventHandler(object sender, _IShockwaveFlashEvents_OnReadyStateChangeEvent e);
+
+    public class _IShockwaveFlashEvents_FSCommandEvent
+    {
+        public string command;
+        public string args;
+
+        public _IShockwaveFlashEvents_FSCommandEvent(string command, string args)
+        {
+            this.command = command;
+            this.args = args;
+        }
+    }
+
+    public class _IShockwaveFlashEvents_FlashCallEvent
+    {
+        public string request;
+
+        public _IShockwaveFlashEvents_FlashCallEvent(string request)
+        {
+            this.request = request;
+        }
+    }
+
+    public class _IShockwaveFlashEvents_OnProgressEvent
+    {
+        public int percentDone;
+
+        public _IShockwaveFlashEvents_OnProgressEvent(int percentDone)
+        {
+            this.percentDone = percentDone;
+        }
+    }
+
+    public class _IShockwaveFlashEvents_OnReadyStateChangeEvent
+    {
+        public int newState;
+
+        public _IShockwaveFlashEvents_OnReadyStateChangeEvent(int newState)
+        {
+            this.newState = newState;
+        }
+    }
 }
 
 namespace CodeLib.ADODB
@@ -520,6 +562,7 @@ namespace CodeLib.ADODB
     public delegate void ConnectionEvents_InfoMessageEventHandler(Error pError, [In] [Out] ref EventStatusEnum adStatus, _Connection pConnection);
     public delegate void ConnectionEvents_RollbackTransCompleteEventHandler(Error pError, [In] [Out] ref EventStatusEnum adStatus, _Connection pConnection);
     public delegate void ConnectionEvents_WillExecuteEventHandler([In] [Out] [MarshalAs(UnmanagedType.BStr)] ref string Source, [In] [Out] ref CursorTypeEnum CursorType, [In] [Out] ref LockTypeEnum LockType, [In] [Out] ref int Options, [In] [Out] ref EventStatusEnum adStatus, _Command pCommand, _Recordset pRecordset, _Connection pConnection);
+    public delegate void ConnectionEvents_WillConnectEventHandler([In] [Out] [MarshalAs(UnmanagedType.BStr)] ref string ConnectionString, [In] [Out] [MarshalAs(UnmanagedType.BStr)] ref string UserID, [In] [Out] [MarshalAs(UnmanagedType.BStr)] ref string Password, [In] [Out] ref int Options, [In] [Out] ref EventStatusEnum adStatus, _Connection pConnection);
 
     /// <summary>
     /// Binds the managed event interface to the COM source interface ConnectionEvents, so
@@ -536,10 +579,6 @@ namespace CodeLib.ADODB
         event ConnectionEvents_RollbackTransCompleteEventHandler RollbackTransComplete;
         event ConnectionEvents_WillExecuteEventHandler WillExecute;
         event ConnectionEvents_ExecuteCompleteEventHandler ExecuteComplete;
-        /// <summary>
-        /// The WillConnect handler delegate type is referenced here but not declared among the
-        /// delegates above.
-        /// </summary>
         event ConnectionEvents_WillConnectEventHandler WillConnect;
         event ConnectionEvents_ConnectCompleteEventHandler ConnectComplete;
         event ConnectionEvents_DisconnectEventHandler Disconnect;
