@@ -609,8 +609,8 @@ namespace DSOFramer {
         /// second time.
         /// </summary>
         public void Dispose() {
-            // GetMethod with NonPublic and Instance also finds the inherited protected Finalize of
-            // object.
+            // GetMethod with NonPublic and Instance finds the finalizer that the other part of this
+            // class declares.
             MethodInfo finalizer = GetType().GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic);
             finalizer.Invoke(this, null);
             GC.SuppressFinalize(this);
