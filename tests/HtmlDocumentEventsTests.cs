@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.InteropServices;
 using CodeLib.Html;
 using CodeLib.Stubs;
 using Xunit;
@@ -50,6 +51,14 @@ namespace CodeLib.Tests
             ((IDisposable)events).Dispose();
 
             Assert.Equal(0, document.SinkCount<HTMLDocumentEvents2>());
+        }
+
+        [Fact]
+        public void DocumentDirHasTheDocumentsDispId()
+        {
+            var dispId = (DispIdAttribute)Attribute.GetCustomAttribute(typeof(DispHTMLDocument).GetProperty("dir"), typeof(DispIdAttribute));
+
+            Assert.Equal(1080, dispId.Value);
         }
     }
 }

@@ -5,7 +5,7 @@ namespace CodeLib.Html{using System;using System.Runtime.InteropServices;[ClassI
 /// direction; members resolve by DispId through IDispatch at call time, so a wrong DispId surfaces
 /// as a runtime COM exception rather than a compile error.
 /// </summary>
-[ComImport,Guid("3050F55F-98B5-11CF-BB82-00AA00BDCE0B"),InterfaceType(ComInterfaceType.InterfaceIsIDispatch),TypeLibType(TypeLibTypeFlags.FHidden|TypeLibTypeFlags.FDispatchable)]public interface DispHTMLDocument{[DispId(1004)]IHTMLElement body{get;}[DispId(1075)]IHTMLElement documentElement{get;}[DispId(-2147412995)]string dir{[return:MarshalAs(UnmanagedType.BStr)]get;[param: MarshalAs(UnmanagedType.BStr)]set;}}
+[ComImport,Guid("3050F55F-98B5-11CF-BB82-00AA00BDCE0B"),InterfaceType(ComInterfaceType.InterfaceIsIDispatch),TypeLibType(TypeLibTypeFlags.FHidden|TypeLibTypeFlags.FDispatchable)]public interface DispHTMLDocument{[DispId(1004)]IHTMLElement body{get;}[DispId(1075)]IHTMLElement documentElement{get;}[DispId(1080)]string dir{[return:MarshalAs(UnmanagedType.BStr)]get;[param: MarshalAs(UnmanagedType.BStr)]set;}}
 /// <summary>
 /// Properties typed as object take either a number or a string, so callers can read back a
 /// different type from the one they wrote; compare values after converting them, not by reference
