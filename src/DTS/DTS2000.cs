@@ -11,7 +11,7 @@ namespace CodeLib.DTS {
 		/// </summary>
 		[
 		ComImport, 
-		TypeLibType(((short)(4288))), 
+		TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), 
 		Guid("10020305-EB1C-11CF-AE6E-00AA004A34D5"), 
 		InterfaceType(ComInterfaceType.InterfaceIsIDispatch)
 		]
@@ -306,7 +306,7 @@ namespace CodeLib.DTS {
 		[
 		ComImport, 
 		Guid("10020306-EB1C-11CF-AE6E-00AA004A34D5"), 
-		TypeLibType(((short)(4288))), 
+		TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), 
 		InterfaceType(ComInterfaceType.InterfaceIsIDispatch)
 		]
 		public interface Step2
@@ -596,7 +596,7 @@ namespace CodeLib.DTS {
 		[
 		ComImport, 
 		Guid("10020302-EB1C-11CF-AE6E-00AA004A34D5"), 
-		TypeLibType(((short)(4288))), 
+		TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), 
 		DefaultMember("Item"), 
 		InterfaceType(ComInterfaceType.InterfaceIsIDispatch)
 		]
@@ -680,7 +680,7 @@ namespace CodeLib.DTS {
 		[
 		ComImport, 
 		Guid("10020906-EB1C-11CF-AE6E-00AA004A34D5"), 
-		TypeLibType(((short)(4288))), 
+		TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), 
 		InterfaceType(ComInterfaceType.InterfaceIsIDispatch)
 		]
 		public interface Task
@@ -772,7 +772,7 @@ namespace CodeLib.DTS {
 		[
 		ComImport, 
 		Guid("10020905-EB1C-11CF-AE6E-00AA004A34D5"), 
-		TypeLibType(((short)(4288))), 
+		TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), 
 		DefaultMember("Item"), 
 		InterfaceType(ComInterfaceType.InterfaceIsIDispatch)
 		]
@@ -856,7 +856,7 @@ namespace CodeLib.DTS {
 			[
 			ComImport, 
 			Guid("10020D06-EB1C-11CF-AE6E-00AA004A34D5"), 
-			TypeLibType(((short)(4288))), 
+			TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), 
 			InterfaceType(ComInterfaceType.InterfaceIsIDispatch)
 			]
 		 public interface Transformation
@@ -1019,7 +1019,7 @@ namespace CodeLib.DTS {
 			[
 			ComImport, 
 			Guid("10020D07-EB1C-11CF-AE6E-00AA004A34D5"), 
-			TypeLibType(((short)(4288))), 
+			TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), 
 			InterfaceType(ComInterfaceType.InterfaceIsIDispatch)
 			]
 			public interface Transformation2
@@ -1182,7 +1182,7 @@ namespace CodeLib.DTS {
 			[
 			ComImport, 
 			Guid("10020D05-EB1C-11CF-AE6E-00AA004A34D5"), 
-			TypeLibType(((short)(4288))), 
+			TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), 
 			InterfaceType(ComInterfaceType.InterfaceIsIDispatch), 
 			DefaultMember("Item")
 			]

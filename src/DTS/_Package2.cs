@@ -10,7 +10,7 @@ namespace CodeLib.DTS {
     /// </summary>
     [ComImport()]
     [Guid("10020207-EB1C-11CF-AE6E-00AA004A34D5")]
-    [TypeLibType(((short)(4288)))]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     [DefaultMember("Steps")]
     public interface _Package2
