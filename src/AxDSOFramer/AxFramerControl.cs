@@ -563,21 +563,18 @@ namespace AxDSOFramer {
             // Fills all six optional COM parameters with Missing.Value so the control applies its
             // own defaults. This parameterless overload is equivalent to calling the six-argument
             // overload with nothing supplied.
-            object[] temp = new object[] {
+            object[] args = new object[] {
                     Missing.Value,
                     Missing.Value,
                     Missing.Value,
                     Missing.Value,
                     Missing.Value,
                     Missing.Value};
-            object[] temp0 = temp;
-            Type temp1 = typeof(DSOFramer._FramerControl);
             // The method is invoked through reflection because a direct early-bound call cannot
             // pass Missing.Value for parameters typed as object.
-            System.Reflection.MethodInfo temp2 = temp1.GetMethod("PrintOut");
             // Exceptions raised by the control arrive wrapped in TargetInvocationException here,
             // unlike the direct call in the six-argument overload.
-            temp2.Invoke(ocx, temp0);
+            typeof(DSOFramer._FramerControl).GetMethod("PrintOut").Invoke(ocx, args);
         }
         
         public virtual void PrintOut(object promptUser, object printerName, object copies, object fromPage, object toPage, object outputFile) {
@@ -593,17 +590,14 @@ namespace AxDSOFramer {
             }
             // Only the command id is supplied. The options and both by-ref parameters are passed
             // as Missing.Value, so no output value comes back to the caller.
-            object[] temp3 = new object[] {
+            object[] args = new object[] {
                     oLECMDID,
                     Missing.Value,
                     Missing.Value,
                     Missing.Value};
-            object[] temp4 = temp3;
-            Type temp5 = typeof(DSOFramer._FramerControl);
-            System.Reflection.MethodInfo temp6 = temp5.GetMethod("ExecOleCommand");
             // Invoking through reflection lets Missing.Value stand in for the ref parameters,
             // which the typed overload would need as real variables.
-            temp6.Invoke(ocx, temp4);
+            typeof(DSOFramer._FramerControl).GetMethod("ExecOleCommand").Invoke(ocx, args);
         }
         
         /// <summary>
@@ -658,12 +652,9 @@ namespace AxDSOFramer {
                 throw new AxHost.InvalidActiveXStateException("_PrintOutOld", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             // One Missing.Value leaves promptToSelectPrinter to the control's default.
-            object[] temp7 = new object[] {
+            object[] args = new object[] {
                     Missing.Value};
-            object[] temp8 = temp7;
-            Type temp9 = typeof(DSOFramer._FramerControl);
-            System.Reflection.MethodInfo temp10 = temp9.GetMethod("_PrintOutOld");
-            temp10.Invoke(ocx, temp8);
+            typeof(DSOFramer._FramerControl).GetMethod("_PrintOutOld").Invoke(ocx, args);
         }
         
         /// <summary>
@@ -682,15 +673,12 @@ namespace AxDSOFramer {
             }
             // All four optional Save arguments are left missing: the target, overwrite flag and
             // web credentials. The control then decides where and how to save.
-            object[] temp11 = new object[] {
+            object[] args = new object[] {
                     Missing.Value,
                     Missing.Value,
                     Missing.Value,
                     Missing.Value};
-            object[] temp12 = temp11;
-            Type temp13 = typeof(DSOFramer._FramerControl);
-            System.Reflection.MethodInfo temp14 = temp13.GetMethod("Save");
-            temp14.Invoke(ocx, temp12);
+            typeof(DSOFramer._FramerControl).GetMethod("Save").Invoke(ocx, args);
         }
         
         /// <summary>
@@ -710,18 +698,15 @@ namespace AxDSOFramer {
             }
             // Only the document argument is given. readOnly, progId and the web credentials take
             // the control's defaults through Missing.Value.
-            object[] temp15 = new object[] {
+            object[] args = new object[] {
                     document,
                     Missing.Value,
                     Missing.Value,
                     Missing.Value,
                     Missing.Value};
-            object[] temp16 = temp15;
-            Type temp17 = typeof(DSOFramer._FramerControl);
-            System.Reflection.MethodInfo temp18 = temp17.GetMethod("Open");
             // A failure while opening surfaces as TargetInvocationException, with the control's
             // error in InnerException.
-            temp18.Invoke(ocx, temp16);
+            typeof(DSOFramer._FramerControl).GetMethod("Open").Invoke(ocx, args);
         }
         
         /// <summary>
