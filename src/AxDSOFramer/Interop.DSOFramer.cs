@@ -184,9 +184,9 @@ namespace DSOFramer {
         /// </summary>
         public int m_dwCookie;
 
-        public void OnSaveCompleted(object param0, string param1, string param2) {
+        public void OnSaveCompleted(object Document, string DocName, string FullFileLocation) {
             if (m_OnSaveCompletedDelegate != null) {
-                m_OnSaveCompletedDelegate(param0, param1, param2);
+                m_OnSaveCompletedDelegate(Document, DocName, FullFileLocation);
                 return;
             }
         }
@@ -202,23 +202,23 @@ namespace DSOFramer {
         /// The handler gets the control's cancel flag by ref. Whatever it leaves there is the value
         /// returned to the control.
         /// </summary>
-        public void BeforeDocumentSaved(object param0, string param1, ref bool param2) {
+        public void BeforeDocumentSaved(object Document, string Location, ref bool Cancel) {
             if (m_BeforeDocumentSavedDelegate != null) {
-                m_BeforeDocumentSavedDelegate(param0, param1, ref param2);
+                m_BeforeDocumentSavedDelegate(Document, Location, ref Cancel);
                 return;
             }
         }
 
-        public void BeforeDocumentClosed(object param0, ref bool param1) {
+        public void BeforeDocumentClosed(object Document, ref bool Cancel) {
             if (m_BeforeDocumentClosedDelegate != null) {
-                m_BeforeDocumentClosedDelegate(param0, ref param1);
+                m_BeforeDocumentClosedDelegate(Document, ref Cancel);
                 return;
             }
         }
 
-        public void OnActivationChange(bool param0) {
+        public void OnActivationChange(bool fGoingActive) {
             if (m_OnActivationChangeDelegate != null) {
-                m_OnActivationChangeDelegate(param0);
+                m_OnActivationChangeDelegate(fGoingActive);
                 return;
             }
         }
@@ -230,16 +230,16 @@ namespace DSOFramer {
             }
         }
 
-        public void OnDocumentOpened(string param0, object param1) {
+        public void OnDocumentOpened(string File, object Document) {
             if (m_OnDocumentOpenedDelegate != null) {
-                m_OnDocumentOpenedDelegate(param0, param1);
+                m_OnDocumentOpenedDelegate(File, Document);
                 return;
             }
         }
 
-        public void OnFileCommand(dsoFileCommandType param0, ref bool param1) {
+        public void OnFileCommand(dsoFileCommandType Item, ref bool Cancel) {
             if (m_OnFileCommandDelegate != null) {
-                m_OnFileCommandDelegate(param0, ref param1);
+                m_OnFileCommandDelegate(Item, ref Cancel);
                 return;
             }
         }
