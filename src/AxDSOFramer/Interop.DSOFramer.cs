@@ -270,14 +270,12 @@ namespace DSOFramer {
         UCOMIConnectionPoint m_ConnectionPoint;
 
         private void Init() {
-            UCOMIConnectionPoint pCP = null;
             // The 16 bytes are the interface id of the event interface, looked up on the control's
             // container.
             Guid iid = new Guid(new byte[] { 0x85, 0x01, 0x46, 0x00, 0x5E, 0x9E, 0xD5, 0x11, 0xB7, 0xC8, 0xB8, 0x26, 0x90, 0x41, 0xDD, 0x57 });
             // The result is kept for the rest of the provider's life, until the last remove
             // releases it.
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref iid, out pCP);
-            this.m_ConnectionPoint = (UCOMIConnectionPoint)pCP;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref iid, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new ArrayList();
         }
         
@@ -296,11 +294,9 @@ namespace DSOFramer {
                         Init();
                     }
                     _DFramerCtlEvents_SinkHelper sinkHelper = new _DFramerCtlEvents_SinkHelper();
-                    int cookie = 0;
                     // Every subscription gets a separate sink object and cookie. If Advise throws,
                     // the helper is never stored, so no entry exists without a cookie.
-                    m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                    sinkHelper.m_dwCookie = cookie;
+                    m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                     // The delegate is stored after Advise. A callback arriving in between finds it
                     // null and returns without doing anything.
                     sinkHelper.m_OnSaveCompletedDelegate = value;
@@ -348,9 +344,7 @@ namespace DSOFramer {
                         Init();
                     }
                     _DFramerCtlEvents_SinkHelper sinkHelper = new _DFramerCtlEvents_SinkHelper();
-                    int cookie = 0;
-                    m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                    sinkHelper.m_dwCookie = cookie;
+                    m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                     sinkHelper.m_OnPrintPreviewExitDelegate = value;
                     m_aEventSinkHelpers.Add(sinkHelper);
                 }
@@ -387,9 +381,7 @@ namespace DSOFramer {
                         Init();
                     }
                     _DFramerCtlEvents_SinkHelper sinkHelper = new _DFramerCtlEvents_SinkHelper();
-                    int cookie = 0;
-                    m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                    sinkHelper.m_dwCookie = cookie;
+                    m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                     sinkHelper.m_BeforeDocumentSavedDelegate = value;
                     m_aEventSinkHelpers.Add(sinkHelper);
                 }
@@ -423,9 +415,7 @@ namespace DSOFramer {
                         Init();
                     }
                     _DFramerCtlEvents_SinkHelper sinkHelper = new _DFramerCtlEvents_SinkHelper();
-                    int cookie = 0;
-                    m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                    sinkHelper.m_dwCookie = cookie;
+                    m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                     sinkHelper.m_BeforeDocumentClosedDelegate = value;
                     m_aEventSinkHelpers.Add(sinkHelper);
                 }
@@ -459,9 +449,7 @@ namespace DSOFramer {
                         Init();
                     }
                     _DFramerCtlEvents_SinkHelper sinkHelper = new _DFramerCtlEvents_SinkHelper();
-                    int cookie = 0;
-                    m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                    sinkHelper.m_dwCookie = cookie;
+                    m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                     sinkHelper.m_OnActivationChangeDelegate = value;
                     m_aEventSinkHelpers.Add(sinkHelper);
                 }
@@ -495,9 +483,7 @@ namespace DSOFramer {
                         Init();
                     }
                     _DFramerCtlEvents_SinkHelper sinkHelper = new _DFramerCtlEvents_SinkHelper();
-                    int cookie = 0;
-                    m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                    sinkHelper.m_dwCookie = cookie;
+                    m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                     sinkHelper.m_OnDocumentClosedDelegate = value;
                     m_aEventSinkHelpers.Add(sinkHelper);
                 }
@@ -531,9 +517,7 @@ namespace DSOFramer {
                         Init();
                     }
                     _DFramerCtlEvents_SinkHelper sinkHelper = new _DFramerCtlEvents_SinkHelper();
-                    int cookie = 0;
-                    m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                    sinkHelper.m_dwCookie = cookie;
+                    m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                     sinkHelper.m_OnDocumentOpenedDelegate = value;
                     m_aEventSinkHelpers.Add(sinkHelper);
                 }
@@ -567,9 +551,7 @@ namespace DSOFramer {
                         Init();
                     }
                     _DFramerCtlEvents_SinkHelper sinkHelper = new _DFramerCtlEvents_SinkHelper();
-                    int cookie = 0;
-                    m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                    sinkHelper.m_dwCookie = cookie;
+                    m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                     sinkHelper.m_OnFileCommandDelegate = value;
                     m_aEventSinkHelpers.Add(sinkHelper);
                 }
