@@ -1,7 +1,4 @@
 using System;
-using System.Collections.Generic;
-using System.Data.OleDb;
-using System.Windows.Forms;
 
 namespace CodeLib.ADODB
 {

@@ -1,12 +1,5 @@
 namespace AxDSOFramer {
     using System;
-    using System.Drawing.Design;
-    using System.Runtime.InteropServices;
-    using System.Windows.Forms;
-    using System.Windows.Forms.Design;
-    using AxDSOFramer;
-    using System.ComponentModel.Design.Serialization;
-    using System.Xml.Serialization;
 
     /// <summary>
     /// These are arguments for a save the control is about to perform. cancel starts with the
@@ -159,7 +152,6 @@ namespace DSOFramer {
     using System.Runtime.InteropServices;
     using System.Reflection;
     using System.Collections;
-    using AxDSOFramer;
 
     /// <summary>
     /// With no class interface, COM clients can only reach this sink through the event interface it
